@@ -40,6 +40,7 @@ namespace Plugin.Extension.Tests
 
         [Theory]
         [InlineData(LogEventLevel.Error)]
+        [InlineData(LogEventLevel.Fatal)]
         public void ErrorWithExceptionReachesHostLogWithIt(LogEventLevel level)
         {
             var exception = new InvalidOperationException("Connection refused");
@@ -51,6 +52,7 @@ namespace Plugin.Extension.Tests
 
         [Theory]
         [InlineData(LogEventLevel.Error, "ERROR")]
+        [InlineData(LogEventLevel.Fatal, "ERROR")]
         [InlineData(LogEventLevel.Warning, "WARN")]
         [InlineData(LogEventLevel.Debug, "WARN")]
         [InlineData(LogEventLevel.Verbose, "WARN")]

@@ -17,15 +17,15 @@ namespace Plugin.Extension.LogEventSinks
         {
             var msg = logEvent.RenderMessage(_formatProvider);
 
-            // Error with an exception must come first so the exception reaches the host log; the
-            // plain Error branch would drop it.
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+            // Error or Fatal with an exception must come first so the exception reaches the host log;
+            // the plain Error branch would drop it.
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
             {
                 PluginContext.Log.Error(msg, logEvent.Exception);
                 return;
             }
 
-            if (logEvent.Level == LogEventLevel.Error)
+            if (logEvent.Level >= LogEventLevel.Error)
             {
                 PluginContext.Log.Error(msg);
                 return;
@@ -37,8 +37,7 @@ namespace Plugin.Extension.LogEventSinks
                 return;
             }
 
-            // Every other level, including Debug, Verbose, Warning and Fatal, ends up here as a
-            // warning, so Fatal is not logged as an error.
+            // Every other level, Debug, Verbose and Warning, ends up here as a warning.
             PluginContext.Log.Warn(msg);
         }
     }
