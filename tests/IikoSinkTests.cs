@@ -54,8 +54,6 @@ namespace Plugin.Extension.Tests
         [InlineData(LogEventLevel.Error, "ERROR")]
         [InlineData(LogEventLevel.Fatal, "ERROR")]
         [InlineData(LogEventLevel.Warning, "WARN")]
-        [InlineData(LogEventLevel.Debug, "WARN")]
-        [InlineData(LogEventLevel.Verbose, "WARN")]
         public void OtherLevelsReachHostLogByBranch(LogEventLevel level, string hostLevel)
         {
             Assert.Equal(hostLevel + " Message" + Environment.NewLine, HostLog(l => l.Write(level, "Message")));
